@@ -15,10 +15,13 @@ namespace LuM_X80
         Cam074 cam074;
         string X90_HWID = "USB\\VID_20F1&PID_0409";
         bool hasShown;
+        SynchronizationContext uiContext;
 
         public Form1()
         {
             InitializeComponent();
+            // Mono's NotifyIcon leaves out the container it is given; in it, the icon is disposed with the form.
+            components.Add(ni_LuMTrayIcon);
             hasShown = false;
             // Add a context menu to the icon with an exit option
             ContextMenu menu = new ContextMenu();
@@ -30,6 +33,8 @@ namespace LuM_X80
             isRunning = true;
             UserActivityHook gtkHook = new UserActivityHook();
             gtkHook.KeyDown += ControlKey;
+            // The polling thread hands the tray updates and its exit to the UI thread through its context.
+            uiContext = SynchronizationContext.Current;
             // This is a foreground thread, so the process keeps running until its loop ends.
             Thread camThread = new Thread(CheckThread);
             camThread.Start();
@@ -66,14 +71,20 @@ namespace LuM_X80
                         if (idata[0] == 0)
                         {
                             isColor = true;
-                            ni_LuMTrayIcon.Text = "Iris X90 (Camera Connected)";
-                            ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                            uiContext.Post(delegate
+                            {
+                                ni_LuMTrayIcon.Text = "Iris X90 (Camera Connected)";
+                                ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                            }, null);
                         }
                         else
                         {
                             isColor = false;
-                            ni_LuMTrayIcon.Text = "Iris X90 LuM Mode";
-                            ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM_BW;
+                            uiContext.Post(delegate
+                            {
+                                ni_LuMTrayIcon.Text = "Iris X90 LuM Mode";
+                                ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM_BW;
+                            }, null);
                         }
                     }
                     else
@@ -81,8 +92,11 @@ namespace LuM_X80
                         // Clearing isConnected makes the double-click and Ctrl+L toggle do nothing
                         // until the camera returns.
                         isConnected = false;
-                        ni_LuMTrayIcon.Text = "LuM X90 (No Camera)";
-                        ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                        uiContext.Post(delegate
+                        {
+                            ni_LuMTrayIcon.Text = "LuM X90 (No Camera)";
+                            ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                        }, null);
                     }
                     threadComplete = true;
                     Thread.Sleep(500);
@@ -94,7 +108,7 @@ namespace LuM_X80
                     threadComplete = true;
                 }
             }
-            Application.Exit();
+            uiContext.Post(delegate { Application.Exit(); }, null);
         }
 
         private void ni_LuMTrayIcon_MouseDoubleClick(object sender, EventArgs e)
