@@ -16,6 +16,9 @@ namespace LuM_X80
         string X90_HWID = "USB\\VID_20F1&PID_0409";
         bool hasShown;
         SynchronizationContext uiContext;
+        // Each read of a resource icon makes a new icon with its own handle, so each is read once.
+        Icon iconNewLuM = LuM_X90.Properties.Resources.X80_NewLuM;
+        Icon iconNewLuMBW = LuM_X90.Properties.Resources.X80_NewLuM_BW;
 
         public Form1()
         {
@@ -74,7 +77,7 @@ namespace LuM_X80
                             uiContext.Post(delegate
                             {
                                 ni_LuMTrayIcon.Text = "Iris X90 (Camera Connected)";
-                                ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                                ni_LuMTrayIcon.Icon = iconNewLuM;
                             }, null);
                         }
                         else
@@ -83,7 +86,7 @@ namespace LuM_X80
                             uiContext.Post(delegate
                             {
                                 ni_LuMTrayIcon.Text = "Iris X90 LuM Mode";
-                                ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM_BW;
+                                ni_LuMTrayIcon.Icon = iconNewLuMBW;
                             }, null);
                         }
                     }
@@ -95,7 +98,7 @@ namespace LuM_X80
                         uiContext.Post(delegate
                         {
                             ni_LuMTrayIcon.Text = "LuM X90 (No Camera)";
-                            ni_LuMTrayIcon.Icon = LuM_X90.Properties.Resources.X80_NewLuM;
+                            ni_LuMTrayIcon.Icon = iconNewLuM;
                         }, null);
                     }
                     threadComplete = true;
