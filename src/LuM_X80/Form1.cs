@@ -34,8 +34,8 @@ namespace LuM_X80
             // Start the Camera Thread
             cam074 = new Cam074();
             isRunning = true;
-            UserActivityHook gtkHook = new UserActivityHook();
-            gtkHook.KeyDown += ControlKey;
+            UserActivityHook keyboardHook = new UserActivityHook();
+            keyboardHook.KeyDown += ControlKey;
             // The polling thread hands the tray updates and its exit to the UI thread through its context.
             uiContext = SynchronizationContext.Current;
             // This is a foreground thread, so the process keeps running until its loop ends.
